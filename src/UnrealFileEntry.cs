@@ -1,0 +1,11 @@
+using Newtonsoft.Json;
+using System.Collections.Generic;
+
+namespace UnrealFriend.Models
+{
+    public class UnrealFileEntry
+    {
+        [JsonProperty("translations")]
+        public Dictionary<string, Dictionary<string, string>>? Translations { get; set; }
+    }
+}

@@ -1,0 +1,6 @@
+namespace UnrealFriend.Models
+{
+    public class UnrealSettings
+    {
+    }
+}
